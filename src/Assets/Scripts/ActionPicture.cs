@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public partial class ActionPicture : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+        this.sprite = base.GetComponent<SpriteRenderer>();
+        this.sprite.enabled = false;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+}

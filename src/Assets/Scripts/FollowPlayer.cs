@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public partial class FollowPlayer : MonoBehaviour
+{
+    void Awake()
+    {
+        Camera cam = base.GetComponent<Camera>();
+        cam.orthographicSize = Screen.height / 2 / this.CameraDistance;
+    }
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        transform.position = new Vector3(this.target.transform.position.x, this.target.transform.position.y, transform.position.z);
+    }
+}
