@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class ActionPicture : MonoBehaviour
 {
+    public SpriteRenderer sprite;
+
     // Start is called before the first frame update
     void Start()
     {

@@ -2,6 +2,11 @@ using UnityEngine;
 
 public partial class CollectObject : MonoBehaviour
 {
+    SpriteRenderer sprite;
+    BoxCollider2D coilider, otherCollider;
+    GameObject player;
+    bool collected;
+
     // Start is called before the first frame update
     void Start()
     {

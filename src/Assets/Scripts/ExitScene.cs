@@ -3,6 +3,8 @@ using UnityEngine.SceneManagement;
 
 public partial class ExitScene : MonoBehaviour
 {
+    public KeyCode escape;
+
     // Start is called before the first frame update
     void Start()
     {

@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class FollowPlayer : MonoBehaviour
 {
+    public GameObject target;
+    public float CameraDistance;
+
     void Awake()
     {
         Camera cam = base.GetComponent<Camera>();

@@ -2,6 +2,15 @@ using UnityEngine;
 
 public partial class MoveThePlayer : MonoBehaviour
 {
+    public static int objectCount;
+    public static bool timesUp;
+    public KeyCode left, right, up;
+    public float speed, time;
+    float inputtedTime;
+    SpriteRenderer sprite;
+    Rigidbody2D rb;
+    BoxCollider2D self;
+
     // Start is called before the first frame update
     void Start()
     {

@@ -3,6 +3,10 @@ using UnityEngine.SceneManagement;
 
 public partial class ReadSign : MonoBehaviour
 {
+    public KeyCode s;
+    public ActionPicture picture;
+    BoxCollider2D coilider, otherCollider;
+
     public ReadSign()
     {
         this.s = KeyCode.S;

@@ -3,6 +3,9 @@ using UnityEngine.SceneManagement;
 
 public partial class WinGame : MonoBehaviour
 {
+    public int numCollectibles;
+    BoxCollider2D self, player;
+
     // Start is called before the first frame update
     void Start()
     {
