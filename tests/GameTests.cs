@@ -5,10 +5,10 @@ using static Xunit.Assert;
 
 public class GameTests
 {
-    static GameObject Load(string scene, float x, float y)
+    static GameObject Load(float x, float y)
     {
         MoveThePlayer.objectCount = 0;
-        Start(scene);
+        Start("GameLocation");
         GameObject.Find("ThePlayer").transform.position = new Vector2(x, y);
         return GameObject.Find("ThePlayer");
     }
@@ -16,7 +16,7 @@ public class GameTests
     [Fact]
     public void WalksJumpsFromTheGroundOnlyResetsOutOfBoundsAndTheCameraFollows()
     {
-        Rigidbody2D rb = Load("GameLocation", 0, 0.5f).GetComponent<Rigidbody2D>();
+        Rigidbody2D rb = Load(0, 0.5f).GetComponent<Rigidbody2D>();
         Frame("LeftArrow UpArrow");
         Matches("ThePlayer \\(-0.2, 0.6\\) .* Camera \\(-0.2, 0.6\\) size 3$", Frame("RightArrow UpArrow"));
         Equal(-10, GameObject.Find("Camera").transform.position.z);
@@ -24,14 +24,14 @@ public class GameTests
         Frame("UpArrow");
         True(rb.velocity.y < 1.23f * 5);
         rb.position = new Vector2(60, 0);
-        Frame("");
         Contains("ThePlayer (0.0, 10.0)", Frame(""));
+        Equal(default, rb.velocity);
     }
 
     [Fact]
     public void CollectsOnceAndTheRoundTurnsGreenYellowRedThenStartsAgain()
     {
-        MoveThePlayer move = Load("GameLocation", 5, 0.5f).GetComponent<MoveThePlayer>();
+        MoveThePlayer move = Load(5, 0.5f).GetComponent<MoveThePlayer>();
         Matches("objects 1 .* 0,255,0 .* Coin1 \\S+ \\S+ hidden", Frame(""));
         move.time = 40;
         Contains("255,255,0", Frame(""));
@@ -47,13 +47,13 @@ public class GameTests
         Start("Menu");
         StartsWith("SignText1", Frame("click"));
         StartsWith("GameLocation", Frame("Escape"));
-        Load("GameLocation", -5, 0.5f);
+        Load(-5, 0.5f);
         Contains("Picture (-5.0, 2.0) 1,1,1", Frame(""));
         GameObject.Find("ThePlayer").transform.position = new Vector2(25, 0.5f);
         Matches("^GameLocation .* Picture \\S+ \\S+ hidden", Frame("S"));
         MoveThePlayer.objectCount = 2;
         StartsWith("GameWon", Frame(""));
-        Load("GameLocation", -5, 0.5f);
+        Load(-5, 0.5f);
         StartsWith("SignText1", Frame("S"));
     }
 }

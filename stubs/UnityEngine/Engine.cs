@@ -90,7 +90,7 @@ public class Rigidbody2D : Component
 {
     public Vector2 velocity;
 
-    public Vector2 position { get => this.transform.position; set => this.transform.position = value; }
+    public Vector2 position { get => this.transform.position; set => (this.transform.position.x, this.transform.position.y) = value; }
 }
 
 public class BoxCollider2D : Component
