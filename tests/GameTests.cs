@@ -7,7 +7,6 @@ public class GameTests
 {
     static GameObject Load(float x, float y)
     {
-        MoveThePlayer.objectCount = 0;
         Start("GameLocation");
         GameObject.Find("ThePlayer").transform.position = new Vector2(x, y);
         return GameObject.Find("ThePlayer");
@@ -54,6 +53,6 @@ public class GameTests
         MoveThePlayer.objectCount = 2;
         StartsWith("GameWon", Frame(""));
         Load(-5, 0.5f);
-        StartsWith("SignText1", Frame("S"));
+        StartsWith("SignText1 objects 0", Frame("S"));
     }
 }

@@ -18,6 +18,7 @@ public partial class MoveThePlayer : MonoBehaviour
         this.sprite = base.GetComponent<SpriteRenderer>();
         this.rb = base.GetComponent<Rigidbody2D>();
         this.self = base.GetComponent<BoxCollider2D>();
+        MoveThePlayer.objectCount = 0;
     }
 
     // Update is called once per frame
