@@ -3,7 +3,7 @@ using UnityEngine;
 public partial class CollectObject : MonoBehaviour
 {
     SpriteRenderer sprite;
-    BoxCollider2D coilider, otherCollider;
+    BoxCollider2D self, otherCollider;
     GameObject player;
     bool collected;
 
@@ -11,7 +11,7 @@ public partial class CollectObject : MonoBehaviour
     void Start()
     {
         this.sprite = base.GetComponent<SpriteRenderer>();
-        this.coilider = base.GetComponent<BoxCollider2D>();
+        this.self = base.GetComponent<BoxCollider2D>();
         this.player = GameObject.Find("ThePlayer");
         this.otherCollider = this.player.GetComponent<BoxCollider2D>();
     }
@@ -19,7 +19,7 @@ public partial class CollectObject : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (this.coilider.IsTouching(this.otherCollider) && !this.collected) {
+        if (this.self.IsTouching(this.otherCollider) && !this.collected) {
             MoveThePlayer.objectCount++;
             this.collected = true;
             this.sprite.enabled = false;

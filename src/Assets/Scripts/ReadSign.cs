@@ -5,7 +5,7 @@ public partial class ReadSign : MonoBehaviour
 {
     public KeyCode s;
     public ActionPicture picture;
-    BoxCollider2D coilider, otherCollider;
+    BoxCollider2D self, otherCollider;
 
     public ReadSign()
     {
@@ -15,14 +15,14 @@ public partial class ReadSign : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        this.coilider = base.GetComponent<BoxCollider2D>();
+        this.self = base.GetComponent<BoxCollider2D>();
         this.otherCollider = GameObject.Find("ThePlayer").GetComponent<BoxCollider2D>();
     }
 
     // Update is called once per frame
     void Update()
     {
-        if (this.coilider.IsTouching(this.otherCollider)) {
+        if (this.self.IsTouching(this.otherCollider)) {
             this.picture.sprite.enabled = true;
             if (Input.GetKey(this.s)) {
                 SceneManager.LoadScene("SignText1");
