@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class ActionPicture : MonoBehaviour
+public class ActionPicture : MonoBehaviour
 {
     public SpriteRenderer sprite;
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class CollectObject : MonoBehaviour
+public class CollectObject : MonoBehaviour
 {
     SpriteRenderer sprite;
     BoxCollider2D self, otherCollider;

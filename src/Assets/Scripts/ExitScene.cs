@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public partial class ExitScene : MonoBehaviour
+public class ExitScene : MonoBehaviour
 {
     public KeyCode escape;
 

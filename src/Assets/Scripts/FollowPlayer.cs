@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class FollowPlayer : MonoBehaviour
+public class FollowPlayer : MonoBehaviour
 {
     public GameObject target;
     public float CameraDistance;

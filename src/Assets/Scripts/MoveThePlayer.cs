@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class MoveThePlayer : MonoBehaviour
+public class MoveThePlayer : MonoBehaviour
 {
     public static int objectCount;
     public static bool timesUp;

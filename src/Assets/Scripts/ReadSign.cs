@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public partial class ReadSign : MonoBehaviour
+public class ReadSign : MonoBehaviour
 {
     public KeyCode s;
     public ActionPicture picture;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public partial class WinGame : MonoBehaviour
+public class WinGame : MonoBehaviour
 {
     public int numCollectibles;
     BoxCollider2D self, player;
